@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace Neurotec.ConfigAssistant
+{
+	[DefaultProperty("Name")]
+	public class NServerConfig : SimpleServerConfig
+	{
+	}
+}
