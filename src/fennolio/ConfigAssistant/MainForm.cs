@@ -359,7 +359,6 @@ namespace Neurotec.ConfigAssistant
 		{
 			try
 			{
-				this._sizeWasChanged = true;
 				bool flag = false;
 				switch (this._currMode)
 				{
@@ -374,6 +373,7 @@ namespace Neurotec.ConfigAssistant
 					break;
 				}
 				this._heightChanged = ((!flag) ? this.groupBox3.Height : this.splitContainer1.Height);
+				this._sizeWasChanged = true;
 			}
 			catch
 			{
