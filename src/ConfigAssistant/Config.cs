@@ -160,6 +160,7 @@ namespace Neurotec.ConfigAssistant
 			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(string.Format(matchStr, prefix));
 
 			System.IO.StreamWriter sw = new System.IO.StreamWriter(fileName);
+			sw.NewLine = "\r\n";
 
 			List<string> done = new List<string>();
 
