@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -46,6 +47,24 @@ namespace Neurotec.ConfigAssistant.Tests
 			item.PropertyDescriptor.SetValue(grid.SelectedObject, value);
 			typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 				.Invoke(grid, new object[] { new PropertyValueChangedEventArgs(item, old) });
+		}
+
+		// Answers the message boxes as they open, in turn, with the given results.
+		static System.Windows.Forms.Timer Answer(params DialogResult[] answers)
+		{
+			Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms)
+					if (box.Modal && queue.Count > 0)
+					{
+						box.DialogResult = queue.Dequeue();
+						break;
+					}
+			};
+			timer.Start();
+			return timer;
 		}
 
 		[Fact]
@@ -152,6 +171,21 @@ namespace Neurotec.ConfigAssistant.Tests
 				form.Show();
 				form.Close();
 				Assert.True(form.IsDisposed);
+			}
+		}
+
+		[Fact]
+		public void ExitWhenSavingFailsStaysOpenWithTheChanges()
+		{
+			using (new ServerFolders("NClusterNode"))
+			using (Answer(DialogResult.Yes, DialogResult.OK, DialogResult.No))
+			using (MainForm form = new MainForm())
+			{
+				form.Show();
+				Menu(form, "Presets", "Server database defaults", "MySQL").PerformClick();
+				form.Close();
+				Assert.False(form.IsDisposed);
+				Assert.Equal("mysql_drv", ((NClusterServerConfig)Find<PropertyGrid>(form, "propertyGrid3").SelectedObject).SQLDriverName);
 			}
 		}
 

@@ -438,7 +438,7 @@ namespace Neurotec.ConfigAssistant
 			catch (Exception ex)
 			{
 				MessageBox.Show("Failed to save configuration. Error description: " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				return true;
+				return false;
 			}
 			if (notifysaved)
 			{
