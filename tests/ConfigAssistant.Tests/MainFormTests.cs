@@ -178,7 +178,7 @@ namespace Neurotec.ConfigAssistant.Tests
 		public void ExitWhenSavingFailsStaysOpenWithTheChanges()
 		{
 			using (new ServerFolders("NClusterNode"))
-			using (Answer(DialogResult.Yes, DialogResult.OK, DialogResult.No))
+			using (Answer(DialogResult.Yes, DialogResult.OK))
 			using (MainForm form = new MainForm())
 			{
 				form.Show();
