@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 namespace Neurotec.ConfigAssistant
 {
-	public class MainForm : global::System.Windows.Forms.Form
+	public class MainForm : Form
 	{
 		private const string servConfDir = "NClusterServer";
 		private const string nodeConfDir = "NClusterNode";
@@ -21,7 +21,7 @@ namespace Neurotec.ConfigAssistant
 		private SimpleServerConfig prevSimpServConf;
 		private SimpleNodeConfig simpNodeConf;
 		private SimpleNodeConfig prevSimpNodeConf;
-		private MainForm.ConfigMode _currMode;
+		private ConfigMode _currMode;
 		private bool _sizeWasChanged;
 		private int _heightChanged;
 		private PropertyGrid prevActiveGrid;
@@ -103,7 +103,7 @@ namespace Neurotec.ConfigAssistant
 				return Path.Combine("NClusterNode", "NClusterNode.exe");
 			}
 		}
-		private MainForm.ConfigMode currMode
+		private ConfigMode currMode
 		{
 			get
 			{
@@ -114,13 +114,13 @@ namespace Neurotec.ConfigAssistant
 				this._currMode = value;
 				switch (value)
 				{
-				case MainForm.ConfigMode.ClusterServer:
+				case ConfigMode.ClusterServer:
 					this.btnRun.Text = String.Format("Run (NClusterServer)", new object[0]);
 					break;
-				case MainForm.ConfigMode.ClusterNode:
+				case ConfigMode.ClusterNode:
 					this.btnRun.Text = String.Format("Run (NClusterNode)", new object[0]);
 					break;
-				case MainForm.ConfigMode.Server:
+				case ConfigMode.Server:
 					this.btnRun.Text = String.Format("Run (NServer)", new object[0]);
 					break;
 				}
@@ -150,7 +150,7 @@ namespace Neurotec.ConfigAssistant
 			bool flag = false;
 			switch (this.currMode)
 			{
-			case MainForm.ConfigMode.ClusterServer:
+			case ConfigMode.ClusterServer:
 				this.serverConf = new NClusterServerConfig();
 				this.bnodeConf = new BroadcastingNodeConfig();
 				this.serverConf.defaultProperties();
@@ -168,7 +168,7 @@ namespace Neurotec.ConfigAssistant
 				this.groupBox2.Text = "Node configuration (when broadcasting)";
 				this.groupBox3.Text = this.groupBox1.Text;
 				break;
-			case MainForm.ConfigMode.ClusterNode:
+			case ConfigMode.ClusterNode:
 				this.nodeConf = new NClusterNodeConfig();
 				this.nodeConf.defaultProperties();
 				text = Path.GetDirectoryName(this.nodeConfFileName);
@@ -182,7 +182,7 @@ namespace Neurotec.ConfigAssistant
 				this.groupBox2.Text = "";
 				this.groupBox3.Text = "Node configuration";
 				break;
-			case MainForm.ConfigMode.Server:
+			case ConfigMode.Server:
 				this.simpServConf = new NServerConfig();
 				this.simpNodeConf = new SimpleNodeConfig();
 				this.simpServConf.defaultProperties();
@@ -210,18 +210,18 @@ namespace Neurotec.ConfigAssistant
 			bool flag = false;
 			switch (this.currMode)
 			{
-			case MainForm.ConfigMode.ClusterServer:
+			case ConfigMode.ClusterServer:
 				flag = this.serverConf.BroadcastConfig;
 				obj = this.serverConf;
 				nodeObj = this.bnodeConf;
 				this.nodeDatabaseDefaultsToolStripMenuItem.Visible = this.serverConf.BroadcastConfig;
 				break;
-			case MainForm.ConfigMode.ClusterNode:
+			case ConfigMode.ClusterNode:
 				flag = false;
 				obj = this.nodeConf;
 				nodeObj = null;
 				break;
-			case MainForm.ConfigMode.Server:
+			case ConfigMode.Server:
 				flag = true;
 				obj = this.simpServConf;
 				nodeObj = this.simpNodeConf;
@@ -269,18 +269,18 @@ namespace Neurotec.ConfigAssistant
 				this.propertyGrid3.SelectedObject = obj;
 				this.groupBox3.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
 			}
-			this.serverDatabaseDefaultsToolStripMenuItem.Visible = (this.currMode != MainForm.ConfigMode.ClusterNode);
-			this.nodeDatabaseDefaultsToolStripMenuItem.Visible = ((this.currMode == MainForm.ConfigMode.ClusterServer) ? this.serverConf.BroadcastConfig : true);
+			this.serverDatabaseDefaultsToolStripMenuItem.Visible = (this.currMode != ConfigMode.ClusterNode);
+			this.nodeDatabaseDefaultsToolStripMenuItem.Visible = ((this.currMode == ConfigMode.ClusterServer) ? this.serverConf.BroadcastConfig : true);
 		}
 		private bool haveChanges()
 		{
 			switch (this.currMode)
 			{
-			case MainForm.ConfigMode.ClusterServer:
+			case ConfigMode.ClusterServer:
 				return (Config)this.prevServerConf != (Config)this.serverConf || (Config)this.prevBNodeConf != (Config)this.bnodeConf;
-			case MainForm.ConfigMode.ClusterNode:
+			case ConfigMode.ClusterNode:
 				return (Config)this.prevNodeConf != (Config)this.nodeConf;
-			case MainForm.ConfigMode.Server:
+			case ConfigMode.Server:
 				return (Config)this.prevSimpNodeConf != (Config)this.simpNodeConf || (Config)this.prevSimpServConf != (Config)this.simpServConf;
 			default:
 				return false;
@@ -290,18 +290,18 @@ namespace Neurotec.ConfigAssistant
 		{
 			switch (this.currMode)
 			{
-			case MainForm.ConfigMode.ClusterServer:
+			case ConfigMode.ClusterServer:
 				this.serverConf.writeConfig("Server", this.servConfFileName);
 				this.prevServerConf = (this.serverConf.Clone() as NClusterServerConfig);
 				this.bnodeConf.updateCfgFile(this.serverConf);
 				this.bnodeConf.writeConfig("Node", this.servConfFileName);
 				this.prevBNodeConf = (this.bnodeConf.Clone() as BroadcastingNodeConfig);
 				return;
-			case MainForm.ConfigMode.ClusterNode:
+			case ConfigMode.ClusterNode:
 				this.nodeConf.writeConfig("Node", this.nodeConfFileName);
 				this.prevNodeConf = (this.nodeConf.Clone() as NClusterNodeConfig);
 				return;
-			case MainForm.ConfigMode.Server:
+			case ConfigMode.Server:
 				this.simpServConf.writeConfig("Server", this.simpServConfFileName);
 				this.prevSimpServConf = (this.simpServConf.Clone() as SimpleServerConfig);
 				this.simpNodeConf.updateCfgFile(this.simpServConf);
@@ -325,15 +325,15 @@ namespace Neurotec.ConfigAssistant
 				{
 					switch (this.currMode)
 					{
-					case MainForm.ConfigMode.ClusterServer:
+					case ConfigMode.ClusterServer:
 						Directory.SetCurrentDirectory(Path.GetDirectoryName(this.servExeFileName));
 						Process.Start(Path.GetFileName(this.servExeFileName));
 						break;
-					case MainForm.ConfigMode.ClusterNode:
+					case ConfigMode.ClusterNode:
 						Directory.SetCurrentDirectory(Path.GetDirectoryName(this.nodeExeFileName));
 						Process.Start(Path.GetFileName(this.nodeExeFileName));
 						break;
-					case MainForm.ConfigMode.Server:
+					case ConfigMode.Server:
 					{
 						string directoryName = Path.GetDirectoryName(Path.GetFullPath(this.simpServExeFileName));
 						string fileName = Path.GetFileName(this.simpServExeFileName);
@@ -362,13 +362,13 @@ namespace Neurotec.ConfigAssistant
 				bool flag = false;
 				switch (this._currMode)
 				{
-				case MainForm.ConfigMode.ClusterServer:
+				case ConfigMode.ClusterServer:
 					flag = this.serverConf.BroadcastConfig;
 					break;
-				case MainForm.ConfigMode.ClusterNode:
+				case ConfigMode.ClusterNode:
 					flag = false;
 					break;
-				case MainForm.ConfigMode.Server:
+				case ConfigMode.Server:
 					flag = true;
 					break;
 				}
@@ -489,7 +489,7 @@ namespace Neurotec.ConfigAssistant
 				{
 					return;
 				}
-				this.currMode = MainForm.ConfigMode.ClusterServer;
+				this.currMode = ConfigMode.ClusterServer;
 				this.loadConfig();
 			}
 		}
@@ -501,7 +501,7 @@ namespace Neurotec.ConfigAssistant
 				{
 					return;
 				}
-				this.currMode = MainForm.ConfigMode.ClusterNode;
+				this.currMode = ConfigMode.ClusterNode;
 				this.loadConfig();
 			}
 		}
@@ -513,7 +513,7 @@ namespace Neurotec.ConfigAssistant
 				{
 					return;
 				}
-				this.currMode = MainForm.ConfigMode.Server;
+				this.currMode = ConfigMode.Server;
 				this.loadConfig();
 			}
 		}
@@ -525,7 +525,7 @@ namespace Neurotec.ConfigAssistant
 		}
 		private SimpleNodeConfig getNodeCfg()
 		{
-			if (this.currMode == MainForm.ConfigMode.ClusterNode)
+			if (this.currMode == ConfigMode.ClusterNode)
 			{
 				return (SimpleNodeConfig)this.propertyGrid3.SelectedObject;
 			}
@@ -763,122 +763,122 @@ namespace Neurotec.ConfigAssistant
 			this.groupBox3.SuspendLayout();
 			this.groupBox4.SuspendLayout();
 			this.menuStrip1.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.propertyGrid1.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.propertyGrid1.Location = new global::System.Drawing.Point(6, 19);
+			this.propertyGrid1.Location = new System.Drawing.Point(6, 19);
 			this.propertyGrid1.Name = "propertyGrid1";
-			this.propertyGrid1.Size = new global::System.Drawing.Size(319, 479);
+			this.propertyGrid1.Size = new System.Drawing.Size(319, 479);
 			this.propertyGrid1.TabIndex = 1;
 			this.propertyGrid1.Enter += new EventHandler(this.propertyGrid1_Enter);
 			this.propertyGrid1.PropertyValueChanged += new PropertyValueChangedEventHandler(this.propertyGrid1_PropertyValueChanged);
 			this.propertyGrid2.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.propertyGrid2.Location = new global::System.Drawing.Point(6, 19);
+			this.propertyGrid2.Location = new System.Drawing.Point(6, 19);
 			this.propertyGrid2.Name = "propertyGrid2";
-			this.propertyGrid2.Size = new global::System.Drawing.Size(325, 479);
+			this.propertyGrid2.Size = new System.Drawing.Size(325, 479);
 			this.propertyGrid2.TabIndex = 2;
 			this.propertyGrid2.Enter += new EventHandler(this.propertyGrid2_Enter);
 			this.propertyGrid2.PropertyValueChanged += new PropertyValueChangedEventHandler(this.propertyGrid1_PropertyValueChanged);
 			this.groupBox1.Controls.Add(this.propertyGrid1);
 			this.groupBox1.Dock = DockStyle.Fill;
-			this.groupBox1.Location = new global::System.Drawing.Point(0, 0);
+			this.groupBox1.Location = new System.Drawing.Point(0, 0);
 			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new global::System.Drawing.Size(333, 504);
+			this.groupBox1.Size = new System.Drawing.Size(333, 504);
 			this.groupBox1.TabIndex = 3;
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Server configuration";
 			this.groupBox2.Controls.Add(this.propertyGrid2);
 			this.groupBox2.Dock = DockStyle.Fill;
-			this.groupBox2.Location = new global::System.Drawing.Point(0, 0);
+			this.groupBox2.Location = new System.Drawing.Point(0, 0);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new global::System.Drawing.Size(337, 504);
+			this.groupBox2.Size = new System.Drawing.Size(337, 504);
 			this.groupBox2.TabIndex = 4;
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Node configuration (when broadcasting)";
-			this.splitContainer1.Location = new global::System.Drawing.Point(12, 80);
+			this.splitContainer1.Location = new System.Drawing.Point(12, 80);
 			this.splitContainer1.Name = "splitContainer1";
 			this.splitContainer1.Panel1.Controls.Add(this.groupBox1);
 			this.splitContainer1.Panel2.Controls.Add(this.groupBox2);
-			this.splitContainer1.Size = new global::System.Drawing.Size(674, 504);
+			this.splitContainer1.Size = new System.Drawing.Size(674, 504);
 			this.splitContainer1.SplitterDistance = 333;
 			this.splitContainer1.TabIndex = 5;
 			this.btnSave.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			this.btnSave.Location = new global::System.Drawing.Point(618, 621);
+			this.btnSave.Location = new System.Drawing.Point(618, 621);
 			this.btnSave.Name = "btnSave";
-			this.btnSave.Size = new global::System.Drawing.Size(68, 23);
+			this.btnSave.Size = new System.Drawing.Size(68, 23);
 			this.btnSave.TabIndex = 6;
 			this.btnSave.Text = "E&xit";
 			this.btnSave.UseVisualStyleBackColor = true;
 			this.btnSave.Click += new EventHandler(this.btnSave_Click);
 			this.btnDefault.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-			this.btnDefault.Location = new global::System.Drawing.Point(12, 592);
+			this.btnDefault.Location = new System.Drawing.Point(12, 592);
 			this.btnDefault.Name = "btnDefault";
-			this.btnDefault.Size = new global::System.Drawing.Size(148, 23);
+			this.btnDefault.Size = new System.Drawing.Size(148, 23);
 			this.btnDefault.TabIndex = 7;
 			this.btnDefault.Text = "&Default Selected Property";
 			this.toolTip.SetToolTip(this.btnDefault, "Default Selected Property depends on what was chosen in Present meniu");
 			this.btnDefault.UseVisualStyleBackColor = true;
 			this.btnDefault.Click += new EventHandler(this.btnDefault_Click);
 			this.btnDefaultAll.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
-			this.btnDefaultAll.Location = new global::System.Drawing.Point(12, 621);
+			this.btnDefaultAll.Location = new System.Drawing.Point(12, 621);
 			this.btnDefaultAll.Name = "btnDefaultAll";
-			this.btnDefaultAll.Size = new global::System.Drawing.Size(148, 23);
+			this.btnDefaultAll.Size = new System.Drawing.Size(148, 23);
 			this.btnDefaultAll.TabIndex = 8;
 			this.btnDefaultAll.Text = "Default All Properties";
 			this.toolTip.SetToolTip(this.btnDefaultAll, "Default All Properties depends on what was chosen on Present meniu");
 			this.btnDefaultAll.UseVisualStyleBackColor = true;
 			this.btnDefaultAll.Click += new EventHandler(this.btnDefaultAll_Click);
 			this.btnApply.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			this.btnApply.Location = new global::System.Drawing.Point(618, 592);
+			this.btnApply.Location = new System.Drawing.Point(618, 592);
 			this.btnApply.Name = "btnApply";
-			this.btnApply.Size = new global::System.Drawing.Size(68, 23);
+			this.btnApply.Size = new System.Drawing.Size(68, 23);
 			this.btnApply.TabIndex = 9;
 			this.btnApply.Text = "&Apply";
 			this.btnApply.UseVisualStyleBackColor = true;
 			this.btnApply.Click += new EventHandler(this.btnApply_Click);
 			this.groupBox3.Controls.Add(this.propertyGrid3);
-			this.groupBox3.Location = new global::System.Drawing.Point(224, 589);
+			this.groupBox3.Location = new System.Drawing.Point(224, 589);
 			this.groupBox3.Name = "groupBox3";
-			this.groupBox3.Size = new global::System.Drawing.Size(337, 543);
+			this.groupBox3.Size = new System.Drawing.Size(337, 543);
 			this.groupBox3.TabIndex = 11;
 			this.groupBox3.TabStop = false;
 			this.groupBox3.Text = "Server";
 			this.propertyGrid3.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.propertyGrid3.Location = new global::System.Drawing.Point(6, 19);
+			this.propertyGrid3.Location = new System.Drawing.Point(6, 19);
 			this.propertyGrid3.Name = "propertyGrid3";
-			this.propertyGrid3.Size = new global::System.Drawing.Size(325, 518);
+			this.propertyGrid3.Size = new System.Drawing.Size(325, 518);
 			this.propertyGrid3.TabIndex = 2;
 			this.propertyGrid3.Enter += new EventHandler(this.propertyGrid3_Enter);
 			this.propertyGrid3.PropertyValueChanged += new PropertyValueChangedEventHandler(this.propertyGrid1_PropertyValueChanged);
 			this.btnReload.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			this.btnReload.Location = new global::System.Drawing.Point(502, 592);
+			this.btnReload.Location = new System.Drawing.Point(502, 592);
 			this.btnReload.Name = "btnReload";
-			this.btnReload.Size = new global::System.Drawing.Size(110, 23);
+			this.btnReload.Size = new System.Drawing.Size(110, 23);
 			this.btnReload.TabIndex = 12;
 			this.btnReload.Text = "Reload";
 			this.btnReload.UseVisualStyleBackColor = true;
 			this.btnReload.Click += new EventHandler(this.btnReload_Click);
 			this.rbClusterServer.AutoSize = true;
-			this.rbClusterServer.Location = new global::System.Drawing.Point(17, 19);
+			this.rbClusterServer.Location = new System.Drawing.Point(17, 19);
 			this.rbClusterServer.Name = "rbClusterServer";
-			this.rbClusterServer.Size = new global::System.Drawing.Size(89, 17);
+			this.rbClusterServer.Size = new System.Drawing.Size(89, 17);
 			this.rbClusterServer.TabIndex = 13;
 			this.rbClusterServer.TabStop = true;
 			this.rbClusterServer.Text = "Cluster server";
 			this.rbClusterServer.UseVisualStyleBackColor = true;
 			this.rbClusterServer.CheckedChanged += new EventHandler(this.rbClusterServer_CheckedChanged);
 			this.rbClusterNode.AutoSize = true;
-			this.rbClusterNode.Location = new global::System.Drawing.Point(112, 19);
+			this.rbClusterNode.Location = new System.Drawing.Point(112, 19);
 			this.rbClusterNode.Name = "rbClusterNode";
-			this.rbClusterNode.Size = new global::System.Drawing.Size(84, 17);
+			this.rbClusterNode.Size = new System.Drawing.Size(84, 17);
 			this.rbClusterNode.TabIndex = 14;
 			this.rbClusterNode.TabStop = true;
 			this.rbClusterNode.Text = "Cluster node";
 			this.rbClusterNode.UseVisualStyleBackColor = true;
 			this.rbClusterNode.CheckedChanged += new EventHandler(this.rbClusterNode_CheckedChanged);
 			this.rbServer.AutoSize = true;
-			this.rbServer.Location = new global::System.Drawing.Point(202, 19);
+			this.rbServer.Location = new System.Drawing.Point(202, 19);
 			this.rbServer.Name = "rbServer";
-			this.rbServer.Size = new global::System.Drawing.Size(56, 17);
+			this.rbServer.Size = new System.Drawing.Size(56, 17);
 			this.rbServer.TabIndex = 15;
 			this.rbServer.TabStop = true;
 			this.rbServer.Text = "Server";
@@ -888,16 +888,16 @@ namespace Neurotec.ConfigAssistant
 			this.groupBox4.Controls.Add(this.rbClusterServer);
 			this.groupBox4.Controls.Add(this.rbServer);
 			this.groupBox4.Controls.Add(this.rbClusterNode);
-			this.groupBox4.Location = new global::System.Drawing.Point(12, 27);
+			this.groupBox4.Location = new System.Drawing.Point(12, 27);
 			this.groupBox4.Name = "groupBox4";
-			this.groupBox4.Size = new global::System.Drawing.Size(674, 47);
+			this.groupBox4.Size = new System.Drawing.Size(674, 47);
 			this.groupBox4.TabIndex = 16;
 			this.groupBox4.TabStop = false;
 			this.groupBox4.Text = "Configure";
 			this.btnRun.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			this.btnRun.Location = new global::System.Drawing.Point(502, 621);
+			this.btnRun.Location = new System.Drawing.Point(502, 621);
 			this.btnRun.Name = "btnRun";
-			this.btnRun.Size = new global::System.Drawing.Size(110, 23);
+			this.btnRun.Size = new System.Drawing.Size(110, 23);
 			this.btnRun.TabIndex = 17;
 			this.btnRun.Text = "Run";
 			this.btnRun.UseVisualStyleBackColor = true;
@@ -906,9 +906,9 @@ namespace Neurotec.ConfigAssistant
 			{
 				this.presetsToolStripMenuItem
 			});
-			this.menuStrip1.Location = new global::System.Drawing.Point(0, 0);
+			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
-			this.menuStrip1.Size = new global::System.Drawing.Size(698, 24);
+			this.menuStrip1.Size = new System.Drawing.Size(698, 24);
 			this.menuStrip1.TabIndex = 18;
 			this.menuStrip1.Text = "menuStrip1";
 			this.presetsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
@@ -917,7 +917,7 @@ namespace Neurotec.ConfigAssistant
 				this.nodeDatabaseDefaultsToolStripMenuItem
 			});
 			this.presetsToolStripMenuItem.Name = "presetsToolStripMenuItem";
-			this.presetsToolStripMenuItem.Size = new global::System.Drawing.Size(56, 20);
+			this.presetsToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
 			this.presetsToolStripMenuItem.Text = "Presets";
 			this.serverDatabaseDefaultsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
 			{
@@ -929,26 +929,26 @@ namespace Neurotec.ConfigAssistant
 				this.odbcToolStripMenuItem
 			});
 			this.serverDatabaseDefaultsToolStripMenuItem.Name = "serverDatabaseDefaultsToolStripMenuItem";
-			this.serverDatabaseDefaultsToolStripMenuItem.Size = new global::System.Drawing.Size(201, 22);
+			this.serverDatabaseDefaultsToolStripMenuItem.Size = new System.Drawing.Size(201, 22);
 			this.serverDatabaseDefaultsToolStripMenuItem.Text = "Server database defaults";
 			this.microsoftSQLServerToolStripMenuItem.Name = "microsoftSQLServerToolStripMenuItem";
-			this.microsoftSQLServerToolStripMenuItem.Size = new global::System.Drawing.Size(184, 22);
+			this.microsoftSQLServerToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.microsoftSQLServerToolStripMenuItem.Text = "Microsoft SQL Server";
 			this.microsoftSQLServerToolStripMenuItem.Click += new EventHandler(this.microsoftSQLServerToolStripMenuItem_Click);
 			this.mySQLToolStripMenuItem.Name = "mySQLToolStripMenuItem";
-			this.mySQLToolStripMenuItem.Size = new global::System.Drawing.Size(184, 22);
+			this.mySQLToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.mySQLToolStripMenuItem.Text = "MySQL";
 			this.mySQLToolStripMenuItem.Click += new EventHandler(this.mySQLToolStripMenuItem_Click);
 			this.oracleToolStripMenuItem.Name = "oracleToolStripMenuItem";
-			this.oracleToolStripMenuItem.Size = new global::System.Drawing.Size(184, 22);
+			this.oracleToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.oracleToolStripMenuItem.Text = "Oracle";
 			this.oracleToolStripMenuItem.Click += new EventHandler(this.oracleToolStripMenuItem_Click);
 			this.postrToolStripMenuItem.Name = "postrToolStripMenuItem";
-			this.postrToolStripMenuItem.Size = new global::System.Drawing.Size(184, 22);
+			this.postrToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.postrToolStripMenuItem.Text = "PostgreSQL";
 			this.postrToolStripMenuItem.Click += new EventHandler(this.postrToolStripMenuItem_Click);
 			this.sQLiteToolStripMenuItem1.Name = "sQLiteToolStripMenuItem1";
-			this.sQLiteToolStripMenuItem1.Size = new global::System.Drawing.Size(184, 22);
+			this.sQLiteToolStripMenuItem1.Size = new System.Drawing.Size(184, 22);
 			this.sQLiteToolStripMenuItem1.Text = "SQLite";
 			this.sQLiteToolStripMenuItem1.Click += new EventHandler(this.sQLiteToolStripMenuItem1_Click);
 			this.nodeDatabaseDefaultsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
@@ -962,61 +962,61 @@ namespace Neurotec.ConfigAssistant
 				this.odbcNodeToolStripMenuItem
 			});
 			this.nodeDatabaseDefaultsToolStripMenuItem.Name = "nodeDatabaseDefaultsToolStripMenuItem";
-			this.nodeDatabaseDefaultsToolStripMenuItem.Size = new global::System.Drawing.Size(201, 22);
+			this.nodeDatabaseDefaultsToolStripMenuItem.Size = new System.Drawing.Size(201, 22);
 			this.nodeDatabaseDefaultsToolStripMenuItem.Text = "Node database defaults";
 			this.memoryDrvToolStripMenuItem.Name = "memoryDrvToolStripMenuItem";
-			this.memoryDrvToolStripMenuItem.Size = new global::System.Drawing.Size(204, 22);
+			this.memoryDrvToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.memoryDrvToolStripMenuItem.Text = "Memory Database Driver";
 			this.memoryDrvToolStripMenuItem.Click += new EventHandler(this.memoryDrvToolStripMenuItem_Click);
 			this.microsoftAccessToolStripMenuItem.Name = "microsoftAccessToolStripMenuItem";
-			this.microsoftAccessToolStripMenuItem.Size = new global::System.Drawing.Size(204, 22);
+			this.microsoftAccessToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.microsoftAccessToolStripMenuItem.Text = "Microsoft Access";
 			this.microsoftAccessToolStripMenuItem.Click += new EventHandler(this.microsoftAccessToolStripMenuItem_Click);
 			this.microsoftSQLServerToolStripMenuItem1.Name = "microsoftSQLServerToolStripMenuItem1";
-			this.microsoftSQLServerToolStripMenuItem1.Size = new global::System.Drawing.Size(204, 22);
+			this.microsoftSQLServerToolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
 			this.microsoftSQLServerToolStripMenuItem1.Text = "Microsoft SQL Server";
 			this.microsoftSQLServerToolStripMenuItem1.Click += new EventHandler(this.microsoftSQLServerToolStripMenuItem1_Click);
 			this.mySQLToolStripMenuItem1.Name = "mySQLToolStripMenuItem1";
-			this.mySQLToolStripMenuItem1.Size = new global::System.Drawing.Size(204, 22);
+			this.mySQLToolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
 			this.mySQLToolStripMenuItem1.Text = "MySQL";
 			this.mySQLToolStripMenuItem1.Click += new EventHandler(this.mySQLToolStripMenuItem1_Click);
 			this.sQLiteToolStripMenuItem.Name = "sQLiteToolStripMenuItem";
-			this.sQLiteToolStripMenuItem.Size = new global::System.Drawing.Size(204, 22);
+			this.sQLiteToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.sQLiteToolStripMenuItem.Text = "SQLite";
 			this.sQLiteToolStripMenuItem.Click += new EventHandler(this.sQLiteToolStripMenuItem_Click);
 			this.postgreSQLToolStripMenuItem.Name = "postgreSQLToolStripMenuItem";
-			this.postgreSQLToolStripMenuItem.Size = new global::System.Drawing.Size(204, 22);
+			this.postgreSQLToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.postgreSQLToolStripMenuItem.Text = "PostgreSQL";
 			this.postgreSQLToolStripMenuItem.Click += new EventHandler(this.postgreSQLToolStripMenuItem_Click);
 			this.odbcToolStripMenuItem.Name = "odbcToolStripMenuItem";
-			this.odbcToolStripMenuItem.Size = new global::System.Drawing.Size(184, 22);
+			this.odbcToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.odbcToolStripMenuItem.Text = "Odbc";
 			this.odbcToolStripMenuItem.Click += new EventHandler(this.odbcToolStripMenuItem_Click);
 			this.odbcNodeToolStripMenuItem.Name = "odbcNodeToolStripMenuItem";
-			this.odbcNodeToolStripMenuItem.Size = new global::System.Drawing.Size(204, 22);
+			this.odbcNodeToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.odbcNodeToolStripMenuItem.Text = "Odbc";
 			this.odbcNodeToolStripMenuItem.Click += new EventHandler(this.odbcNodeToolStripMenuItem_Click);
-			base.AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.ClientSize = new global::System.Drawing.Size(698, 656);
-			base.Controls.Add(this.btnRun);
-			base.Controls.Add(this.groupBox4);
-			base.Controls.Add(this.btnReload);
-			base.Controls.Add(this.groupBox3);
-			base.Controls.Add(this.btnApply);
-			base.Controls.Add(this.btnDefaultAll);
-			base.Controls.Add(this.btnDefault);
-			base.Controls.Add(this.btnSave);
-			base.Controls.Add(this.splitContainer1);
-			base.Controls.Add(this.menuStrip1);
-			base.Icon = (global::System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
-			base.MainMenuStrip = this.menuStrip1;
-			this.MinimumSize = new global::System.Drawing.Size(540, 380);
-			base.Name = "MainForm";
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(698, 656);
+			this.Controls.Add(this.btnRun);
+			this.Controls.Add(this.groupBox4);
+			this.Controls.Add(this.btnReload);
+			this.Controls.Add(this.groupBox3);
+			this.Controls.Add(this.btnApply);
+			this.Controls.Add(this.btnDefaultAll);
+			this.Controls.Add(this.btnDefault);
+			this.Controls.Add(this.btnSave);
+			this.Controls.Add(this.splitContainer1);
+			this.Controls.Add(this.menuStrip1);
+			this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			this.MainMenuStrip = this.menuStrip1;
+			this.MinimumSize = new System.Drawing.Size(540, 380);
+			this.Name = "MainForm";
 			this.Text = "Configuration Assistant";
-			base.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
-			base.Resize += new EventHandler(this.MainForm_ResizeEnd);
-			base.ResizeEnd += new EventHandler(this.MainForm_ResizeEnd);
+			this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
+			this.Resize += new EventHandler(this.MainForm_ResizeEnd);
+			this.ResizeEnd += new EventHandler(this.MainForm_ResizeEnd);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox2.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
@@ -1027,8 +1027,8 @@ namespace Neurotec.ConfigAssistant
 			this.groupBox4.PerformLayout();
 			this.menuStrip1.ResumeLayout(false);
 			this.menuStrip1.PerformLayout();
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 		private enum ConfigMode
 		{
