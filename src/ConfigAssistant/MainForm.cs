@@ -65,42 +65,42 @@ namespace Neurotec.ConfigAssistant
 		{
 			get
 			{
-				return Path.Combine("NClusterServer", "NClusterServer.conf");
+				return Path.Combine(servConfDir, "NClusterServer.conf");
 			}
 		}
 		private string simpServConfFileName
 		{
 			get
 			{
-				return Path.Combine("NServer", "NServer.conf");
+				return Path.Combine(simpleServConfDir, "NServer.conf");
 			}
 		}
 		private string nodeConfFileName
 		{
 			get
 			{
-				return Path.Combine("NClusterNode", "NClusterNode.conf");
+				return Path.Combine(nodeConfDir, "NClusterNode.conf");
 			}
 		}
 		private string servExeFileName
 		{
 			get
 			{
-				return Path.Combine("NClusterServer", "NClusterServer.exe");
+				return Path.Combine(servConfDir, "NClusterServer.exe");
 			}
 		}
 		private string simpServExeFileName
 		{
 			get
 			{
-				return Path.Combine("NServer", "NServer.exe");
+				return Path.Combine(simpleServConfDir, "NServer.exe");
 			}
 		}
 		private string nodeExeFileName
 		{
 			get
 			{
-				return Path.Combine("NClusterNode", "NClusterNode.exe");
+				return Path.Combine(nodeConfDir, "NClusterNode.exe");
 			}
 		}
 		private ConfigMode currMode
@@ -115,13 +115,13 @@ namespace Neurotec.ConfigAssistant
 				switch (value)
 				{
 				case ConfigMode.ClusterServer:
-					this.btnRun.Text = String.Format("Run (NClusterServer)", new object[0]);
+					this.btnRun.Text = "Run (NClusterServer)";
 					break;
 				case ConfigMode.ClusterNode:
-					this.btnRun.Text = String.Format("Run (NClusterNode)", new object[0]);
+					this.btnRun.Text = "Run (NClusterNode)";
 					break;
 				case ConfigMode.Server:
-					this.btnRun.Text = String.Format("Run (NServer)", new object[0]);
+					this.btnRun.Text = "Run (NServer)";
 					break;
 				}
 			}
@@ -130,7 +130,7 @@ namespace Neurotec.ConfigAssistant
 		{
 			this.InitializeComponent();
 			this.loadConfig();
-			if (!Directory.Exists("NClusterServer") && !Directory.Exists("NClusterNode"))
+			if (!Directory.Exists(servConfDir) && !Directory.Exists(nodeConfDir))
 			{
 				this.rbClusterServer.Enabled = false;
 				this.rbClusterNode.Enabled = false;
@@ -277,11 +277,11 @@ namespace Neurotec.ConfigAssistant
 			switch (this.currMode)
 			{
 			case ConfigMode.ClusterServer:
-				return (Config)this.prevServerConf != (Config)this.serverConf || (Config)this.prevBNodeConf != (Config)this.bnodeConf;
+				return this.prevServerConf != this.serverConf || this.prevBNodeConf != this.bnodeConf;
 			case ConfigMode.ClusterNode:
-				return (Config)this.prevNodeConf != (Config)this.nodeConf;
+				return this.prevNodeConf != this.nodeConf;
 			case ConfigMode.Server:
-				return (Config)this.prevSimpNodeConf != (Config)this.simpNodeConf || (Config)this.prevSimpServConf != (Config)this.simpServConf;
+				return this.prevSimpNodeConf != this.simpNodeConf || this.prevSimpServConf != this.simpServConf;
 			default:
 				return false;
 			}
@@ -337,9 +337,7 @@ namespace Neurotec.ConfigAssistant
 					{
 						string directoryName = Path.GetDirectoryName(Path.GetFullPath(this.simpServExeFileName));
 						string fileName = Path.GetFileName(this.simpServExeFileName);
-						Directory.GetCurrentDirectory();
 						Directory.SetCurrentDirectory(directoryName);
-						Directory.GetCurrentDirectory();
 						Process.Start(fileName);
 						break;
 					}
