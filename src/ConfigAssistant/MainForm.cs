@@ -31,7 +31,7 @@ namespace Neurotec.ConfigAssistant
 		private GroupBox groupBox1;
 		private GroupBox groupBox2;
 		private SplitContainer splitContainer1;
-		private Button btnSave;
+		private Button btnExit;
 		private Button btnDefault;
 		private Button btnDefaultAll;
 		private Button btnApply;
@@ -50,15 +50,15 @@ namespace Neurotec.ConfigAssistant
 		private ToolStripMenuItem microsoftSQLServerToolStripMenuItem;
 		private ToolStripMenuItem mySQLToolStripMenuItem;
 		private ToolStripMenuItem nodeDatabaseDefaultsToolStripMenuItem;
-		private ToolStripMenuItem microsoftSQLServerToolStripMenuItem1;
-		private ToolStripMenuItem sQLiteToolStripMenuItem;
+		private ToolStripMenuItem microsoftSQLServerNodeToolStripMenuItem;
+		private ToolStripMenuItem sQLiteNodeToolStripMenuItem;
 		private ToolStripMenuItem microsoftAccessToolStripMenuItem;
-		private ToolStripMenuItem mySQLToolStripMenuItem1;
+		private ToolStripMenuItem mySQLNodeToolStripMenuItem;
 		private ToolStripMenuItem memoryDrvToolStripMenuItem;
 		private ToolTip toolTip;
-		private ToolStripMenuItem sQLiteToolStripMenuItem1;
-		private ToolStripMenuItem postrToolStripMenuItem;
+		private ToolStripMenuItem sQLiteToolStripMenuItem;
 		private ToolStripMenuItem postgreSQLToolStripMenuItem;
+		private ToolStripMenuItem postgreSQLNodeToolStripMenuItem;
 		private ToolStripMenuItem odbcToolStripMenuItem;
 		private ToolStripMenuItem odbcNodeToolStripMenuItem;
 		private string servConfFileName
@@ -389,7 +389,7 @@ namespace Neurotec.ConfigAssistant
 		{
 			this.prevActiveGrid = this.propertyGrid3;
 		}
-		private void btnSave_Click(object sender, EventArgs e)
+		private void btnExit_Click(object sender, EventArgs e)
 		{
 			Application.Exit();
 		}
@@ -537,7 +537,7 @@ namespace Neurotec.ConfigAssistant
 			}
 			return (SimpleServerConfig)this.propertyGrid1.SelectedObject;
 		}
-		private void sQLiteToolStripMenuItem_Click(object sender, EventArgs e)
+		private void sQLiteNodeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleNodeConfig nodeCfg = this.getNodeCfg();
 			nodeCfg.SQLModuleName = "sqlite_node_drv";
@@ -552,7 +552,7 @@ namespace Neurotec.ConfigAssistant
 			nodeCfg.AlgFileName = "NBiometrics";
 			this.refreshGrids();
 		}
-		private void microsoftSQLServerToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void microsoftSQLServerNodeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleNodeConfig nodeCfg = this.getNodeCfg();
 			nodeCfg.SQLModuleName = "mssql_node_drv";
@@ -580,7 +580,7 @@ namespace Neurotec.ConfigAssistant
 			nodeCfg.AlgFileName = "NBiometrics";
 			this.refreshGrids();
 		}
-		private void mySQLToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void mySQLNodeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleNodeConfig nodeCfg = this.getNodeCfg();
 			nodeCfg.SQLModuleName = "mysql_node_drv";
@@ -640,7 +640,7 @@ namespace Neurotec.ConfigAssistant
 			serverCfg.SQLDBUpdateQueryPattern = "select * from usertbl where dbid = '@id@'";
 			this.refreshGrids();
 		}
-		private void sQLiteToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void sQLiteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleServerConfig serverCfg = this.getServerCfg();
 			serverCfg.SQLDatabase = "database.db";
@@ -652,7 +652,7 @@ namespace Neurotec.ConfigAssistant
 			serverCfg.SQLDBUpdateQueryPattern = "select * from usertbl where dbid = '@id@'";
 			this.refreshGrids();
 		}
-		private void postrToolStripMenuItem_Click(object sender, EventArgs e)
+		private void postgreSQLToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleServerConfig serverCfg = this.getServerCfg();
 			serverCfg.SQLDatabase = "userdb";
@@ -664,7 +664,7 @@ namespace Neurotec.ConfigAssistant
 			serverCfg.SQLDBUpdateQueryPattern = "select * from usertbl where dbid = '@id@'";
 			this.refreshGrids();
 		}
-		private void postgreSQLToolStripMenuItem_Click(object sender, EventArgs e)
+		private void postgreSQLNodeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SimpleNodeConfig nodeCfg = this.getNodeCfg();
 			nodeCfg.SQLModuleName = "postgres_node_drv";
@@ -723,7 +723,7 @@ namespace Neurotec.ConfigAssistant
 			this.groupBox1 = new GroupBox();
 			this.groupBox2 = new GroupBox();
 			this.splitContainer1 = new SplitContainer();
-			this.btnSave = new Button();
+			this.btnExit = new Button();
 			this.btnDefault = new Button();
 			this.btnDefaultAll = new Button();
 			this.btnApply = new Button();
@@ -741,15 +741,15 @@ namespace Neurotec.ConfigAssistant
 			this.microsoftSQLServerToolStripMenuItem = new ToolStripMenuItem();
 			this.mySQLToolStripMenuItem = new ToolStripMenuItem();
 			this.oracleToolStripMenuItem = new ToolStripMenuItem();
-			this.postrToolStripMenuItem = new ToolStripMenuItem();
-			this.sQLiteToolStripMenuItem1 = new ToolStripMenuItem();
+			this.postgreSQLToolStripMenuItem = new ToolStripMenuItem();
+			this.sQLiteToolStripMenuItem = new ToolStripMenuItem();
 			this.nodeDatabaseDefaultsToolStripMenuItem = new ToolStripMenuItem();
 			this.memoryDrvToolStripMenuItem = new ToolStripMenuItem();
 			this.microsoftAccessToolStripMenuItem = new ToolStripMenuItem();
-			this.microsoftSQLServerToolStripMenuItem1 = new ToolStripMenuItem();
-			this.mySQLToolStripMenuItem1 = new ToolStripMenuItem();
-			this.sQLiteToolStripMenuItem = new ToolStripMenuItem();
-			this.postgreSQLToolStripMenuItem = new ToolStripMenuItem();
+			this.microsoftSQLServerNodeToolStripMenuItem = new ToolStripMenuItem();
+			this.mySQLNodeToolStripMenuItem = new ToolStripMenuItem();
+			this.sQLiteNodeToolStripMenuItem = new ToolStripMenuItem();
+			this.postgreSQLNodeToolStripMenuItem = new ToolStripMenuItem();
 			this.toolTip = new ToolTip(this.components);
 			this.odbcToolStripMenuItem = new ToolStripMenuItem();
 			this.odbcNodeToolStripMenuItem = new ToolStripMenuItem();
@@ -799,14 +799,14 @@ namespace Neurotec.ConfigAssistant
 			this.splitContainer1.Size = new System.Drawing.Size(674, 504);
 			this.splitContainer1.SplitterDistance = 333;
 			this.splitContainer1.TabIndex = 5;
-			this.btnSave.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
-			this.btnSave.Location = new System.Drawing.Point(618, 621);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Size = new System.Drawing.Size(68, 23);
-			this.btnSave.TabIndex = 6;
-			this.btnSave.Text = "E&xit";
-			this.btnSave.UseVisualStyleBackColor = true;
-			this.btnSave.Click += new EventHandler(this.btnSave_Click);
+			this.btnExit.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
+			this.btnExit.Location = new System.Drawing.Point(618, 621);
+			this.btnExit.Name = "btnExit";
+			this.btnExit.Size = new System.Drawing.Size(68, 23);
+			this.btnExit.TabIndex = 6;
+			this.btnExit.Text = "E&xit";
+			this.btnExit.UseVisualStyleBackColor = true;
+			this.btnExit.Click += new EventHandler(this.btnExit_Click);
 			this.btnDefault.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
 			this.btnDefault.Location = new System.Drawing.Point(12, 592);
 			this.btnDefault.Name = "btnDefault";
@@ -922,8 +922,8 @@ namespace Neurotec.ConfigAssistant
 				this.microsoftSQLServerToolStripMenuItem,
 				this.mySQLToolStripMenuItem,
 				this.oracleToolStripMenuItem,
-				this.postrToolStripMenuItem,
-				this.sQLiteToolStripMenuItem1,
+				this.postgreSQLToolStripMenuItem,
+				this.sQLiteToolStripMenuItem,
 				this.odbcToolStripMenuItem
 			});
 			this.serverDatabaseDefaultsToolStripMenuItem.Name = "serverDatabaseDefaultsToolStripMenuItem";
@@ -941,22 +941,22 @@ namespace Neurotec.ConfigAssistant
 			this.oracleToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.oracleToolStripMenuItem.Text = "Oracle";
 			this.oracleToolStripMenuItem.Click += new EventHandler(this.oracleToolStripMenuItem_Click);
-			this.postrToolStripMenuItem.Name = "postrToolStripMenuItem";
-			this.postrToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
-			this.postrToolStripMenuItem.Text = "PostgreSQL";
-			this.postrToolStripMenuItem.Click += new EventHandler(this.postrToolStripMenuItem_Click);
-			this.sQLiteToolStripMenuItem1.Name = "sQLiteToolStripMenuItem1";
-			this.sQLiteToolStripMenuItem1.Size = new System.Drawing.Size(184, 22);
-			this.sQLiteToolStripMenuItem1.Text = "SQLite";
-			this.sQLiteToolStripMenuItem1.Click += new EventHandler(this.sQLiteToolStripMenuItem1_Click);
+			this.postgreSQLToolStripMenuItem.Name = "postgreSQLToolStripMenuItem";
+			this.postgreSQLToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
+			this.postgreSQLToolStripMenuItem.Text = "PostgreSQL";
+			this.postgreSQLToolStripMenuItem.Click += new EventHandler(this.postgreSQLToolStripMenuItem_Click);
+			this.sQLiteToolStripMenuItem.Name = "sQLiteToolStripMenuItem";
+			this.sQLiteToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
+			this.sQLiteToolStripMenuItem.Text = "SQLite";
+			this.sQLiteToolStripMenuItem.Click += new EventHandler(this.sQLiteToolStripMenuItem_Click);
 			this.nodeDatabaseDefaultsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
 			{
 				this.memoryDrvToolStripMenuItem,
 				this.microsoftAccessToolStripMenuItem,
-				this.microsoftSQLServerToolStripMenuItem1,
-				this.mySQLToolStripMenuItem1,
-				this.sQLiteToolStripMenuItem,
-				this.postgreSQLToolStripMenuItem,
+				this.microsoftSQLServerNodeToolStripMenuItem,
+				this.mySQLNodeToolStripMenuItem,
+				this.sQLiteNodeToolStripMenuItem,
+				this.postgreSQLNodeToolStripMenuItem,
 				this.odbcNodeToolStripMenuItem
 			});
 			this.nodeDatabaseDefaultsToolStripMenuItem.Name = "nodeDatabaseDefaultsToolStripMenuItem";
@@ -970,22 +970,22 @@ namespace Neurotec.ConfigAssistant
 			this.microsoftAccessToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
 			this.microsoftAccessToolStripMenuItem.Text = "Microsoft Access";
 			this.microsoftAccessToolStripMenuItem.Click += new EventHandler(this.microsoftAccessToolStripMenuItem_Click);
-			this.microsoftSQLServerToolStripMenuItem1.Name = "microsoftSQLServerToolStripMenuItem1";
-			this.microsoftSQLServerToolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
-			this.microsoftSQLServerToolStripMenuItem1.Text = "Microsoft SQL Server";
-			this.microsoftSQLServerToolStripMenuItem1.Click += new EventHandler(this.microsoftSQLServerToolStripMenuItem1_Click);
-			this.mySQLToolStripMenuItem1.Name = "mySQLToolStripMenuItem1";
-			this.mySQLToolStripMenuItem1.Size = new System.Drawing.Size(204, 22);
-			this.mySQLToolStripMenuItem1.Text = "MySQL";
-			this.mySQLToolStripMenuItem1.Click += new EventHandler(this.mySQLToolStripMenuItem1_Click);
-			this.sQLiteToolStripMenuItem.Name = "sQLiteToolStripMenuItem";
-			this.sQLiteToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
-			this.sQLiteToolStripMenuItem.Text = "SQLite";
-			this.sQLiteToolStripMenuItem.Click += new EventHandler(this.sQLiteToolStripMenuItem_Click);
-			this.postgreSQLToolStripMenuItem.Name = "postgreSQLToolStripMenuItem";
-			this.postgreSQLToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
-			this.postgreSQLToolStripMenuItem.Text = "PostgreSQL";
-			this.postgreSQLToolStripMenuItem.Click += new EventHandler(this.postgreSQLToolStripMenuItem_Click);
+			this.microsoftSQLServerNodeToolStripMenuItem.Name = "microsoftSQLServerNodeToolStripMenuItem";
+			this.microsoftSQLServerNodeToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+			this.microsoftSQLServerNodeToolStripMenuItem.Text = "Microsoft SQL Server";
+			this.microsoftSQLServerNodeToolStripMenuItem.Click += new EventHandler(this.microsoftSQLServerNodeToolStripMenuItem_Click);
+			this.mySQLNodeToolStripMenuItem.Name = "mySQLNodeToolStripMenuItem";
+			this.mySQLNodeToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+			this.mySQLNodeToolStripMenuItem.Text = "MySQL";
+			this.mySQLNodeToolStripMenuItem.Click += new EventHandler(this.mySQLNodeToolStripMenuItem_Click);
+			this.sQLiteNodeToolStripMenuItem.Name = "sQLiteNodeToolStripMenuItem";
+			this.sQLiteNodeToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+			this.sQLiteNodeToolStripMenuItem.Text = "SQLite";
+			this.sQLiteNodeToolStripMenuItem.Click += new EventHandler(this.sQLiteNodeToolStripMenuItem_Click);
+			this.postgreSQLNodeToolStripMenuItem.Name = "postgreSQLNodeToolStripMenuItem";
+			this.postgreSQLNodeToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+			this.postgreSQLNodeToolStripMenuItem.Text = "PostgreSQL";
+			this.postgreSQLNodeToolStripMenuItem.Click += new EventHandler(this.postgreSQLNodeToolStripMenuItem_Click);
 			this.odbcToolStripMenuItem.Name = "odbcToolStripMenuItem";
 			this.odbcToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
 			this.odbcToolStripMenuItem.Text = "Odbc";
@@ -1004,7 +1004,7 @@ namespace Neurotec.ConfigAssistant
 			this.Controls.Add(this.btnApply);
 			this.Controls.Add(this.btnDefaultAll);
 			this.Controls.Add(this.btnDefault);
-			this.Controls.Add(this.btnSave);
+			this.Controls.Add(this.btnExit);
 			this.Controls.Add(this.splitContainer1);
 			this.Controls.Add(this.menuStrip1);
 			this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
