@@ -146,8 +146,7 @@ namespace Neurotec.ConfigAssistant
 			this.nodeConf = (this.prevNodeConf = null);
 			this.simpServConf = (this.prevSimpServConf = null);
 			this.simpNodeConf = (this.prevSimpNodeConf = null);
-			string text = string.Empty;
-			bool flag = false;
+			string confDir = string.Empty;
 			switch (this.currMode)
 			{
 			case ConfigMode.ClusterServer:
@@ -155,9 +154,8 @@ namespace Neurotec.ConfigAssistant
 				this.bnodeConf = new BroadcastingNodeConfig();
 				this.serverConf.defaultProperties();
 				this.bnodeConf.defaultProperties();
-				text = Path.GetDirectoryName(this.servConfFileName);
-				flag = ((text == string.Empty) ? File.Exists(this.servConfFileName) : Directory.Exists(text));
-				if (flag)
+				confDir = Path.GetDirectoryName(this.servConfFileName);
+				if ((confDir == string.Empty) ? File.Exists(this.servConfFileName) : Directory.Exists(confDir))
 				{
 					this.serverConf.readConfig("Server", this.servConfFileName);
 					this.bnodeConf.readConfig("Node", this.servConfFileName);
@@ -171,9 +169,8 @@ namespace Neurotec.ConfigAssistant
 			case ConfigMode.ClusterNode:
 				this.nodeConf = new NClusterNodeConfig();
 				this.nodeConf.defaultProperties();
-				text = Path.GetDirectoryName(this.nodeConfFileName);
-				flag = ((text == string.Empty) ? File.Exists(this.nodeConfFileName) : Directory.Exists(text));
-				if (flag)
+				confDir = Path.GetDirectoryName(this.nodeConfFileName);
+				if ((confDir == string.Empty) ? File.Exists(this.nodeConfFileName) : Directory.Exists(confDir))
 				{
 					this.nodeConf.readConfig("Node", this.nodeConfFileName);
 				}
@@ -187,9 +184,8 @@ namespace Neurotec.ConfigAssistant
 				this.simpNodeConf = new SimpleNodeConfig();
 				this.simpServConf.defaultProperties();
 				this.simpNodeConf.defaultProperties();
-				text = Path.GetDirectoryName(this.simpServConfFileName);
-				flag = ((text == string.Empty) ? File.Exists(this.simpServConfFileName) : Directory.Exists(text));
-				if (flag)
+				confDir = Path.GetDirectoryName(this.simpServConfFileName);
+				if ((confDir == string.Empty) ? File.Exists(this.simpServConfFileName) : Directory.Exists(confDir))
 				{
 					this.simpServConf.readConfig("Server", this.simpServConfFileName);
 					this.simpNodeConf.readConfig("Node", this.simpServConfFileName);
@@ -207,29 +203,29 @@ namespace Neurotec.ConfigAssistant
 		{
 			Config obj = null;
 			Config nodeObj = null;
-			bool flag = false;
+			bool twoGrids = false;
 			switch (this.currMode)
 			{
 			case ConfigMode.ClusterServer:
-				flag = this.serverConf.BroadcastConfig;
+				twoGrids = this.serverConf.BroadcastConfig;
 				obj = this.serverConf;
 				nodeObj = this.bnodeConf;
 				this.nodeDatabaseDefaultsToolStripMenuItem.Visible = this.serverConf.BroadcastConfig;
 				break;
 			case ConfigMode.ClusterNode:
-				flag = false;
+				twoGrids = false;
 				obj = this.nodeConf;
 				nodeObj = null;
 				break;
 			case ConfigMode.Server:
-				flag = true;
+				twoGrids = true;
 				obj = this.simpServConf;
 				nodeObj = this.simpNodeConf;
 				break;
 			}
 			if (this._sizeWasChanged)
 			{
-				if (flag)
+				if (twoGrids)
 				{
 					this.splitContainer1.Height = this._heightChanged;
 				}
@@ -240,7 +236,7 @@ namespace Neurotec.ConfigAssistant
 			}
 			else
 			{
-				if (flag)
+				if (twoGrids)
 				{
 					this.splitContainer1.Height = this.groupBox3.Height;
 				}
@@ -249,7 +245,7 @@ namespace Neurotec.ConfigAssistant
 					this.groupBox3.Height = this.splitContainer1.Height;
 				}
 			}
-			if (flag)
+			if (twoGrids)
 			{
 				this.groupBox3.Anchor = (AnchorStyles.Top | AnchorStyles.Left);
 				this.splitContainer1.Width = this.groupBox4.Width;
@@ -357,20 +353,20 @@ namespace Neurotec.ConfigAssistant
 		{
 			try
 			{
-				bool flag = false;
+				bool twoGrids = false;
 				switch (this._currMode)
 				{
 				case ConfigMode.ClusterServer:
-					flag = this.serverConf.BroadcastConfig;
+					twoGrids = this.serverConf.BroadcastConfig;
 					break;
 				case ConfigMode.ClusterNode:
-					flag = false;
+					twoGrids = false;
 					break;
 				case ConfigMode.Server:
-					flag = true;
+					twoGrids = true;
 					break;
 				}
-				this._heightChanged = ((!flag) ? this.groupBox3.Height : this.splitContainer1.Height);
+				this._heightChanged = ((!twoGrids) ? this.groupBox3.Height : this.splitContainer1.Height);
 				this._sizeWasChanged = true;
 			}
 			catch
