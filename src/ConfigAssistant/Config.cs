@@ -47,11 +47,9 @@ namespace Neurotec.ConfigAssistant
 		// All other, unknown lines are stored unchanged.
 		public void readConfig(string prefix, string fileName)
 		{
-			Config t = this;
-
 			try
 			{
-				Type T = t.GetType();
+				Type T = this.GetType();
 
 				System.IO.StreamReader sr = new System.IO.StreamReader(fileName);
 				System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(string.Format(matchStr, prefix));
@@ -73,27 +71,26 @@ namespace Neurotec.ConfigAssistant
 						{
 							try
 							{
-								Type p_t = p.GetValue(t, null).GetType();
+								Type p_t = p.GetValue(this, null).GetType();
 
 								if (p_t == typeof(ushort))
 								{
-									p.SetValue(t, ushort.Parse(m.Groups["Value"].Value), null);
+									p.SetValue(this, ushort.Parse(m.Groups["Value"].Value), null);
 								}
 								else
 									if (p_t == typeof(bool))
 									{
-										p.SetValue(t, (m.Groups["Value"].Value == "0" ? 0 : 1) != 0, null);
+										p.SetValue(this, m.Groups["Value"].Value != "0", null);
 									}
 									else
 										if (p_t == typeof(string))
 										{
-											p.SetValue(t, m.Groups["Value"].Value, null);
+											p.SetValue(this, m.Groups["Value"].Value, null);
 										}
 										else
-											if (p_t == typeof(Config.LogMethod))
+											if (p_t == typeof(LogMethod))
 											{
-												Config.LogMethod logmethod_tmp = (Config.LogMethod)(int.Parse(m.Groups["Value"].Value));
-												p.SetValue(t, logmethod_tmp, null);
+												p.SetValue(this, (LogMethod)int.Parse(m.Groups["Value"].Value), null);
 											}
 							}
 							catch
@@ -127,11 +124,11 @@ namespace Neurotec.ConfigAssistant
 		{
 			string v;
 
-			if (val.GetType() == typeof(Config.LogMethod))
+			if (val.GetType() == typeof(LogMethod))
 				v = ((int)val).ToString();
 			else
 				if (val.GetType() == typeof(bool))
-					v = (bool)val == true ? "1" : "0";
+					v = (bool)val ? "1" : "0";
 				else
 					v = val.ToString();
 
@@ -153,9 +150,7 @@ namespace Neurotec.ConfigAssistant
 		// Configuration fields are written at the end of file, that does not contain any configruration lines.
 		public void writeConfig(string prefix, string fileName)
 		{
-			Config t = this;
-
-			Type T = t.GetType();
+			Type T = this.GetType();
 
 			System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(string.Format(matchStr, prefix));
 
@@ -181,7 +176,7 @@ namespace Neurotec.ConfigAssistant
 						if (pi != null)
 						{
 							done.Add(param);
-							writeLine(sw, i, prefix, param, pi.GetValue(t, null));
+							writeLine(sw, i, prefix, param, pi.GetValue(this, null));
 						}
 						else
 						{
@@ -197,7 +192,7 @@ namespace Neurotec.ConfigAssistant
 				if (done.Contains(pi.Name))
 					continue;
 
-				writeLine(sw, -1, prefix, pi.Name, pi.GetValue(t, null));
+				writeLine(sw, -1, prefix, pi.Name, pi.GetValue(this, null));
 			}
 
 			sw.Close();
